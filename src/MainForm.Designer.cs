@@ -1,0 +1,80 @@
+namespace AutoBroker
+{
+    partial class MainForm
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.label1 = new System.Windows.Forms.Label();
+            this.comboStocks = new System.Windows.Forms.ComboBox();
+            this.buttonCart = new System.Windows.Forms.Button();
+            this.chartControl = new AutoBroker.ChartControl();
+            this.SuspendLayout();
+            // 
+            // label1
+            // 
+            this.label1.AutoSize = true;
+            this.label1.Location = new System.Drawing.Point(12, 15);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(37, 13);
+            this.label1.TabIndex = 0;
+            this.label1.Text = "Walor:";
+            // 
+            // comboStocks
+            // 
+            this.comboStocks.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboStocks.Location = new System.Drawing.Point(55, 12);
+            this.comboStocks.Name = "comboStocks";
+            this.comboStocks.Size = new System.Drawing.Size(250, 21);
+            this.comboStocks.TabIndex = 1;
+            this.comboStocks.SelectedIndexChanged += new System.EventHandler(this.comboStocks_SelectedIndexChanged);
+            // 
+            // buttonCart
+            // 
+            this.buttonCart.Location = new System.Drawing.Point(311, 11);
+            this.buttonCart.Name = "buttonCart";
+            this.buttonCart.Size = new System.Drawing.Size(75, 23);
+            this.buttonCart.TabIndex = 2;
+            this.buttonCart.Text = "Portfel";
+            this.buttonCart.UseVisualStyleBackColor = true;
+            this.buttonCart.Click += new System.EventHandler(this.buttonCart_Click);
+            // 
+            // chartControl
+            // 
+            this.chartControl.AutoSize = true;
+            this.chartControl.Location = new System.Drawing.Point(12, 39);
+            this.chartControl.Name = "chartControl";
+            this.chartControl.Size = new System.Drawing.Size(725, 431);
+            this.chartControl.TabIndex = 5;
+            // 
+            // MainForm
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(749, 482);
+            this.Controls.Add(this.chartControl);
+            this.Controls.Add(this.buttonCart);
+            this.Controls.Add(this.comboStocks);
+            this.Controls.Add(this.label1);
+            this.Name = "MainForm";
+            this.Text = "AutoBroker - notowania giełdowe";
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        private System.Windows.Forms.Label label1;
+        public System.Windows.Forms.ComboBox comboStocks;
+        private System.Windows.Forms.Button buttonCart;
+        private AutoBroker.ChartControl chartControl;
+    }
+}
