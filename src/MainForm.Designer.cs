@@ -18,6 +18,7 @@ namespace AutoBroker
             this.label1 = new System.Windows.Forms.Label();
             this.comboStocks = new System.Windows.Forms.ComboBox();
             this.buttonCart = new System.Windows.Forms.Button();
+            this.textBoxStats = new System.Windows.Forms.TextBox();
             this.chartControl = new AutoBroker.ChartControl();
             this.SuspendLayout();
             // 
@@ -49,10 +50,20 @@ namespace AutoBroker
             this.buttonCart.UseVisualStyleBackColor = true;
             this.buttonCart.Click += new System.EventHandler(this.buttonCart_Click);
             // 
+            // textBoxStats
+            // 
+            this.textBoxStats.Location = new System.Drawing.Point(12, 39);
+            this.textBoxStats.Multiline = true;
+            this.textBoxStats.Name = "textBoxStats";
+            this.textBoxStats.ReadOnly = true;
+            this.textBoxStats.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
+            this.textBoxStats.Size = new System.Drawing.Size(220, 431);
+            this.textBoxStats.TabIndex = 4;
+            // 
             // chartControl
             // 
             this.chartControl.AutoSize = true;
-            this.chartControl.Location = new System.Drawing.Point(12, 39);
+            this.chartControl.Location = new System.Drawing.Point(238, 39);
             this.chartControl.Name = "chartControl";
             this.chartControl.Size = new System.Drawing.Size(725, 431);
             this.chartControl.TabIndex = 5;
@@ -61,8 +72,9 @@ namespace AutoBroker
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(749, 482);
+            this.ClientSize = new System.Drawing.Size(975, 482);
             this.Controls.Add(this.chartControl);
+            this.Controls.Add(this.textBoxStats);
             this.Controls.Add(this.buttonCart);
             this.Controls.Add(this.comboStocks);
             this.Controls.Add(this.label1);
@@ -75,6 +87,7 @@ namespace AutoBroker
         private System.Windows.Forms.Label label1;
         public System.Windows.Forms.ComboBox comboStocks;
         private System.Windows.Forms.Button buttonCart;
+        private System.Windows.Forms.TextBox textBoxStats;
         private AutoBroker.ChartControl chartControl;
     }
 }

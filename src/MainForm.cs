@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace AutoBroker
@@ -49,6 +51,36 @@ namespace AutoBroker
             StockInfo stock = GetStockInfoForName((string)comboStocks.SelectedItem);
             chartControl.Chart = new StockChartValues(stock);
             chartControl.RefreshDataVisualization();
+
+            StockStats stats = stock.GetStats();
+            List<string> lines = new List<string>
+            {
+                "Liczba sesji: " + stats.TotalFixings,
+                "Sesje wzrostowe: " + stats.StocksUpCount,
+                "Sesje spadkowe: " + stats.StocksDownCount,
+                "Największy wzrost: " + Percent(stats.MaxStockUpPercent),
+                "Największy spadek: " + Percent(stats.MaxStockDownPercent),
+                "Średni wzrost: " + Percent(stats.AverageUpPercent),
+                "Średni spadek: " + Percent(stats.AverageDownPercent),
+                "Najdłuższy trend wzrostowy: " + stats.LongestUpTrend,
+                "Najdłuższy trend spadkowy: " + stats.LongestDownTrend,
+                "Średni trend wzrostowy: " + stats.AverageUpTrendLen.ToString("F2"),
+                "Średni trend spadkowy: " + stats.AverageDownTrendLen.ToString("F2"),
+                "Średnia zmiana w dniu:"
+            };
+            for (DayOfWeek day = DayOfWeek.Monday; day <= DayOfWeek.Friday; day++)
+            {
+                lines.Add("  " + CultureInfo.CurrentCulture.DateTimeFormat.GetDayName(day) + ": " + Percent(stats.AverageDayPercent[(int)day]));
+            }
+            textBoxStats.Lines = lines.ToArray();
+        }
+
+        /// <summary>
+        /// A fraction as percent with two decimals, e.g. 0.0123 gives "1,23%".
+        /// </summary>
+        private static string Percent(float value)
+        {
+            return (value * 100.0f).ToString("F2") + "%";
         }
 
         private void buttonCart_Click(object sender, EventArgs e)
