@@ -11,7 +11,7 @@ namespace AutoBroker
 	{		
 		private void EraseUnusedAgents()
 		{
-
+			Agents.RemoveAll(agent => agent.GetUsageCount() == 0);
 		}
 
 		private List<IAgent> Agents;

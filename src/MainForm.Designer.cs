@@ -18,8 +18,10 @@ namespace AutoBroker
             this.label1 = new System.Windows.Forms.Label();
             this.comboStocks = new System.Windows.Forms.ComboBox();
             this.buttonCart = new System.Windows.Forms.Button();
+            this.buttonSimulation = new System.Windows.Forms.Button();
             this.textBoxStats = new System.Windows.Forms.TextBox();
             this.chartControl = new AutoBroker.ChartControl();
+            this.labelReport = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 
             // label1
@@ -50,6 +52,16 @@ namespace AutoBroker
             this.buttonCart.UseVisualStyleBackColor = true;
             this.buttonCart.Click += new System.EventHandler(this.buttonCart_Click);
             // 
+            // buttonSimulation
+            // 
+            this.buttonSimulation.Location = new System.Drawing.Point(392, 11);
+            this.buttonSimulation.Name = "buttonSimulation";
+            this.buttonSimulation.Size = new System.Drawing.Size(110, 23);
+            this.buttonSimulation.TabIndex = 3;
+            this.buttonSimulation.Text = "Symulacja agentów";
+            this.buttonSimulation.UseVisualStyleBackColor = true;
+            this.buttonSimulation.Click += new System.EventHandler(this.buttonSimulation_Click);
+            // 
             // textBoxStats
             // 
             this.textBoxStats.Location = new System.Drawing.Point(12, 39);
@@ -68,13 +80,23 @@ namespace AutoBroker
             this.chartControl.Size = new System.Drawing.Size(725, 431);
             this.chartControl.TabIndex = 5;
             // 
+            // labelReport
+            // 
+            this.labelReport.AutoSize = true;
+            this.labelReport.Location = new System.Drawing.Point(12, 478);
+            this.labelReport.Name = "labelReport";
+            this.labelReport.Size = new System.Drawing.Size(0, 13);
+            this.labelReport.TabIndex = 6;
+            // 
             // MainForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(975, 482);
+            this.ClientSize = new System.Drawing.Size(975, 500);
+            this.Controls.Add(this.labelReport);
             this.Controls.Add(this.chartControl);
             this.Controls.Add(this.textBoxStats);
+            this.Controls.Add(this.buttonSimulation);
             this.Controls.Add(this.buttonCart);
             this.Controls.Add(this.comboStocks);
             this.Controls.Add(this.label1);
@@ -87,7 +109,9 @@ namespace AutoBroker
         private System.Windows.Forms.Label label1;
         public System.Windows.Forms.ComboBox comboStocks;
         private System.Windows.Forms.Button buttonCart;
+        private System.Windows.Forms.Button buttonSimulation;
         private System.Windows.Forms.TextBox textBoxStats;
         private AutoBroker.ChartControl chartControl;
+        private System.Windows.Forms.Label labelReport;
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.IO;
 using System.Windows.Forms;
 
 namespace AutoBroker
@@ -88,6 +89,32 @@ namespace AutoBroker
             StockCartForm form = new StockCartForm();
             form.LoadFromFile(Environment.CurrentDirectory + "\\portfel.txt");
             form.ShowDialog(this);
+        }
+
+        /// <summary>
+        /// Makes the folder "analizy" in the current directory, where reports are written, and
+        /// gives its path.
+        /// </summary>
+        private static string CreateReportFolder()
+        {
+            string folder = Environment.CurrentDirectory + "\\analizy";
+            Directory.CreateDirectory(folder);
+            return folder;
+        }
+
+        private void buttonSimulation_Click(object sender, EventArgs e)
+        {
+            StockInfo stock = GetStockInfoForName((string)comboStocks.SelectedItem);
+            if (stock == null)
+            {
+                return;
+            }
+
+            string path = CreateReportFolder() + "\\" + stock.RealName + ".txt";
+            StreamWriter writer = File.CreateText(path);
+            new AgentManager().PerformSimulation(new StockChartValues(stock), writer);
+            writer.Close();
+            labelReport.Text = "Raport symulacji: " + Path.GetFullPath(path);
         }
     }
 }

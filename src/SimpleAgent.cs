@@ -99,30 +99,30 @@ namespace AutoBroker
 			// Seven matches (all indicators) gives a rapid decision, five or six a slow one.
 			if (NumRatios > 6)
 			{
+				// Each decision other than Wait counts as one use of the agent.
 				if (myType == AgentType.Buyer)
 				{
+					usageCount++;
 					return AgentDecision.BuyRapidly;
 				}
 				else if (myType == AgentType.Seller)
 				{
+					usageCount++;
 					return AgentDecision.SellRapidly;
 				}
-
-				// Reached only for agents of type Both, because Buyer and Seller return earlier.
-				usageCount++;
 			}
 			else if (NumRatios > 4)
 			{
 				if (myType == AgentType.Buyer)
 				{
+					usageCount++;
 					return AgentDecision.BuySlowly;
 				}
 				else if (myType == AgentType.Seller)
 				{
+					usageCount++;
 					return AgentDecision.SellSlowly;
 				}
-
-				usageCount++;
 			}
 
 			return AgentDecision.Wait;

@@ -5,20 +5,10 @@ namespace AutoBroker.Tests
 {
 	public class IndicatorTests
 	{
-		private static AnyValues Values(params float[] values)
-		{
-			AnyValues any = new AnyValues();
-			foreach (float value in values)
-			{
-				any.AddValue(new ValueRep(value));
-			}
-			return any;
-		}
-
 		[Fact]
 		public void SmaAveragesTheLastSessionsAndLeavesNaNBeforeThem()
 		{
-			SmaIndicator sma = new SmaIndicator(3, Values(1, 2, 3, 4));
+			SmaIndicator sma = new SmaIndicator(3, TestData.Values(1, 2, 3, 4));
 
 			Assert.Equal(4, sma.GetNumValues());
 			Assert.True(float.IsNaN(sma.GetValue(1)));
@@ -29,7 +19,7 @@ namespace AutoBroker.Tests
 		[Fact]
 		public void RsiComparesAverageRisesWithAverageFalls()
 		{
-			IValues closes = Values(10, 11, 10, 11, 10);
+			IValues closes = TestData.Values(10, 11, 10, 11, 10);
 			float min, max;
 			closes.GetMinMaxValueForLast(2, out min, out max);
 			Assert.Equal(new[] { 10.0f, 11.0f }, new[] { min, max });

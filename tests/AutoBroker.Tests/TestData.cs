@@ -50,6 +50,16 @@ namespace AutoBroker.Tests
 			return closes;
 		}
 
+		public static AnyValues Values(params float[] values)
+		{
+			AnyValues any = new AnyValues();
+			foreach (float value in values)
+			{
+				any.AddValue(new ValueRep(value));
+			}
+			return any;
+		}
+
 		public static T Field<T>(object owner, string name)
 		{
 			return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
