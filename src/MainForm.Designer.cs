@@ -19,6 +19,7 @@ namespace AutoBroker
             this.comboStocks = new System.Windows.Forms.ComboBox();
             this.buttonCart = new System.Windows.Forms.Button();
             this.buttonSimulation = new System.Windows.Forms.Button();
+            this.buttonTrendAnalysis = new System.Windows.Forms.Button();
             this.textBoxStats = new System.Windows.Forms.TextBox();
             this.chartControl = new AutoBroker.ChartControl();
             this.labelReport = new System.Windows.Forms.Label();
@@ -62,6 +63,16 @@ namespace AutoBroker
             this.buttonSimulation.UseVisualStyleBackColor = true;
             this.buttonSimulation.Click += new System.EventHandler(this.buttonSimulation_Click);
             // 
+            // buttonTrendAnalysis
+            // 
+            this.buttonTrendAnalysis.Location = new System.Drawing.Point(508, 11);
+            this.buttonTrendAnalysis.Name = "buttonTrendAnalysis";
+            this.buttonTrendAnalysis.Size = new System.Drawing.Size(100, 23);
+            this.buttonTrendAnalysis.TabIndex = 7;
+            this.buttonTrendAnalysis.Text = "Analiza trendu";
+            this.buttonTrendAnalysis.UseVisualStyleBackColor = true;
+            this.buttonTrendAnalysis.Click += new System.EventHandler(this.buttonTrendAnalysis_Click);
+            // 
             // textBoxStats
             // 
             this.textBoxStats.Location = new System.Drawing.Point(12, 39);
@@ -96,6 +107,7 @@ namespace AutoBroker
             this.Controls.Add(this.labelReport);
             this.Controls.Add(this.chartControl);
             this.Controls.Add(this.textBoxStats);
+            this.Controls.Add(this.buttonTrendAnalysis);
             this.Controls.Add(this.buttonSimulation);
             this.Controls.Add(this.buttonCart);
             this.Controls.Add(this.comboStocks);
@@ -110,6 +122,7 @@ namespace AutoBroker
         public System.Windows.Forms.ComboBox comboStocks;
         private System.Windows.Forms.Button buttonCart;
         private System.Windows.Forms.Button buttonSimulation;
+        private System.Windows.Forms.Button buttonTrendAnalysis;
         private System.Windows.Forms.TextBox textBoxStats;
         private AutoBroker.ChartControl chartControl;
         private System.Windows.Forms.Label labelReport;

@@ -116,5 +116,12 @@ namespace AutoBroker
             writer.Close();
             labelReport.Text = "Raport symulacji: " + Path.GetFullPath(path);
         }
+
+        private void buttonTrendAnalysis_Click(object sender, EventArgs e)
+        {
+            string path = CreateReportFolder() + "\\OdchylTrendu45.rtf";
+            TrendRatioTypicalReaction.PerformAnalysis();
+            labelReport.Text = "Analiza trendu: " + Path.GetFullPath(path);
+        }
     }
 }

@@ -169,14 +169,15 @@ namespace AutoBroker
 				float LastFixing = (float)Math.Round(StockMultipliers[0].FixingToTrend, 2);
 				int LastIndex = 0;
 
-				for (int i = 1; i < StockMultipliers.Count; i++)
+				for (int i = 1; i <= StockMultipliers.Count; i++)
 				{
-					float Fixing = (float)Math.Round(StockMultipliers[i].FixingToTrend, 2);
+					// Past the last item the ratio counts as changed (NaN), so the last group is
+					// written too.
+					float Fixing = i < StockMultipliers.Count ? (float)Math.Round(StockMultipliers[i].FixingToTrend, 2) : float.NaN;
 
-					// A group is written when the ratio changes. On the last index the range stops
-					// before i, so the last item is left out, and when it starts a new ratio that
-					// ratio is never written.
-					if (LastFixing != Fixing || i == StockMultipliers.Count - 1)
+					// A group is written when the ratio changes, so every reaction is in exactly
+					// one written group.
+					if (LastFixing != Fixing)
 					{
 						OutputReactionsInfo(StockMultipliers.GetRange(LastIndex, i - LastIndex), writer);
 
