@@ -80,13 +80,13 @@ namespace AutoBroker
             this.textBoxStats.Name = "textBoxStats";
             this.textBoxStats.ReadOnly = true;
             this.textBoxStats.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
-            this.textBoxStats.Size = new System.Drawing.Size(220, 431);
+            this.textBoxStats.Size = new System.Drawing.Size(270, 431);
             this.textBoxStats.TabIndex = 4;
             // 
             // chartControl
             // 
             this.chartControl.AutoSize = true;
-            this.chartControl.Location = new System.Drawing.Point(238, 39);
+            this.chartControl.Location = new System.Drawing.Point(288, 39);
             this.chartControl.Name = "chartControl";
             this.chartControl.Size = new System.Drawing.Size(725, 431);
             this.chartControl.TabIndex = 5;
@@ -103,7 +103,7 @@ namespace AutoBroker
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(975, 500);
+            this.ClientSize = new System.Drawing.Size(1025, 500);
             this.Controls.Add(this.labelReport);
             this.Controls.Add(this.chartControl);
             this.Controls.Add(this.textBoxStats);

@@ -65,8 +65,8 @@ namespace AutoBroker
                 "Średni spadek: " + Percent(stats.AverageDownPercent),
                 "Najdłuższy trend wzrostowy: " + stats.LongestUpTrend,
                 "Najdłuższy trend spadkowy: " + stats.LongestDownTrend,
-                "Średni trend wzrostowy: " + stats.AverageUpTrendLen.ToString("F2"),
-                "Średni trend spadkowy: " + stats.AverageDownTrendLen.ToString("F2"),
+                "Średnia długość trendu wzrostowego: " + stats.AverageUpTrendLen.ToString("F2"),
+                "Średnia długość trendu spadkowego: " + stats.AverageDownTrendLen.ToString("F2"),
                 "Średnia zmiana w dniu:"
             };
             for (DayOfWeek day = DayOfWeek.Monday; day <= DayOfWeek.Friday; day++)
