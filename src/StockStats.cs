@@ -154,17 +154,17 @@ namespace AutoBroker
 					LongestUpTrend = TrendLen;
 				}
 
-				// Which trend is closed depends on the current move: a rise closes a down run,
-				// otherwise an up run.
+				// A rise closes a down run and a fall an up run; the last session closes every run
+				// still open.
 				if (trendEnds)
 				{
-					if (Incr > 1.0f)
+					if (DownTrendLen > 0 && (Incr > 1.0f || i == fixing.Count - 1))
 					{
 						TotalDownTrendLen += DownTrendLen;
 						NumDownTrends++;
 						DownTrendLen = 0;
 					}
-					else
+					if (TrendLen > 0 && (Incr < 1.0f || i == fixing.Count - 1))
 					{
 						TotalTrendLen += TrendLen;
 						NumTrends++;

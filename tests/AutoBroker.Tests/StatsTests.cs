@@ -43,11 +43,16 @@ namespace AutoBroker.Tests
 			Assert.Equal(new[] { 7, 3, 3, 2, 3 }, new[] { stats.TotalFixings, stats.StocksUpCount, stats.StocksDownCount, stats.LongestUpTrend, stats.LongestDownTrend });
 			Assert.Equal(0.1111f, stats.MaxStockUpPercent, 3);
 			Assert.Equal(0.1f, stats.MaxStockDownPercent, 3);
-			Assert.Equal(2.0f, stats.AverageUpTrendLen, 3);
+			Assert.Equal(1.5f, stats.AverageUpTrendLen, 3);
 			Assert.Equal(3.0f, stats.AverageDownTrendLen, 3);
 			Assert.Equal((1.1f + 10.0f / 9.0f) / 2 - 1, stats.AverageDayPercent[(int)DayOfWeek.Tuesday], 3);
 			Assert.Equal(-0.1f, stats.AverageDayPercent[(int)DayOfWeek.Monday], 3);
 			Assert.Equal(0.0f, stats.AverageDayPercent[(int)DayOfWeek.Sunday], 3);
+
+			// Without the last close the series ends in a fall that goes on with the open down run.
+			StockStats endsFalling = new StockStats(fixing.GetRange(0, 6));
+			Assert.Equal(2.0f, endsFalling.AverageUpTrendLen, 3);
+			Assert.Equal(3.0f, endsFalling.AverageDownTrendLen, 3);
 		}
 	}
 }
