@@ -103,8 +103,8 @@ namespace AutoBroker
 				j--;
 			}
 
-			// DrawCurve is only called when at least one point remains.
-			if (pointsList.Count == 0)
+			// DrawCurve is only called when at least two points remain.
+			if (pointsList.Count < 2)
 			{
 				return;
 			}
@@ -357,7 +357,7 @@ namespace AutoBroker
 				j--;
 			}
 
-			if (pointsList.Count == 0)
+			if (pointsList.Count < 2)
 			{
 				return;
 			}

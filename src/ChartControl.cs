@@ -431,7 +431,7 @@ namespace AutoBroker
                 return;
 
             Graphics BackGraph = Graphics.FromImage(BackBuffer);
-            BackGraph.FillRectangle(new SolidBrush(Color.White), 0, 0, BackBuffer.Width, BackBuffer.Height);
+            BackGraph.FillRectangle(Brushes.White, 0, 0, BackBuffer.Width, BackBuffer.Height);
 
             // Zmienne i atrybuty wstępne
             Pen UpPen = new Pen(Color.Green);           // zysk
@@ -574,17 +574,20 @@ namespace AutoBroker
                 // Rysowanie wykresu
                 Point[] punkty = new Point[PunktList.Count];
                 PunktList.CopyTo(punkty);
-                // Drawn last of all chart elements.
-                BackGraph.DrawLines(UpPen, punkty);
+                // Drawn last of all chart elements; a single session makes no line.
+                if (punkty.Length > 1)
+                    BackGraph.DrawLines(UpPen, punkty);
 
                 // Zwalnianie zasobów
                 GrayPen.Dispose();
                 DateFont.Dispose();
+                DateBrush.Dispose();
             }
             // Zwalnianie zasobów
             UpPen.Dispose();
             GridLinePen.Dispose();
             DownPen.Dispose();
+            BackGraph.Dispose();
 
             // Bufor na ekran
             e.Graphics.DrawImage(BackBuffer, new Point(0, 0));
@@ -638,6 +641,8 @@ namespace AutoBroker
         private void panelMainChart_Resize(object sender, EventArgs e)
         {
             // The buffer must match the panel size, since painting copies it 1:1 at the origin.
+            if (BackBuffer != null)
+                BackBuffer.Dispose();
             BackBuffer = new Bitmap(panelMainChart.Width, panelMainChart.Height);
         }        
 
@@ -772,6 +777,7 @@ namespace AutoBroker
             BorderPen.Dispose();
             GridLinePen.Dispose();
             FillingBrush.Dispose();
+            RSIFont.Dispose();
         }
     }
 }

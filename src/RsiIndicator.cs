@@ -154,8 +154,8 @@ namespace AutoBroker
 				currValueIndex--;
 			}
 
-			// DrawLines needs points, so nothing is drawn when every value was NaN.
-			if (DrawPoints.Count == 0)
+			// DrawLines needs two points, so nothing is drawn when at most one value was not NaN.
+			if (DrawPoints.Count < 2)
 			{
 				return;
 			}

@@ -83,9 +83,9 @@ namespace AutoBroker {
 
 		public void SaveToFile(string path) {
 			if (File.Exists(path)) {
-				// The backup name is the path up to its last dot plus today's short date, so it
-				// depends on the culture's date format and at most one backup is made per day.
-				string backupPath = path.Substring(0, path.LastIndexOf('.')) + DateTime.Now.ToShortDateString() + ".bck";
+				// The backup name is the path up to its last dot plus today's date with dots, so at
+				// most one backup is made per day.
+				string backupPath = path.Substring(0, path.LastIndexOf('.')) + DateTime.Now.ToString("dd.MM.yyyy") + ".bck";
 				if (!File.Exists(backupPath)) {
 					File.Move(path, backupPath);
 				}
@@ -99,16 +99,17 @@ namespace AutoBroker {
 		}
 
 		public void LoadFromFile(string path) {
-			StreamReader reader = File.OpenText(path);
-			if (reader == null) { return; }
-			this.Transactions = new List<Transaction>();
-			// Reading stops when the next character is missing or has code zero.
-			while (reader.Peek() > 0) {
-				this.Transactions.Add(Transaction.FromStream(reader));
-			}
-			this.Transactions.Sort(new TransactionDateComparer());
+			using (StreamReader reader = File.OpenText(path)) {
+				if (reader == null) { return; }
+				this.Transactions = new List<Transaction>();
+				// Reading stops when the next character is missing or has code zero.
+				while (reader.Peek() > 0) {
+					this.Transactions.Add(Transaction.FromStream(reader));
+				}
+				this.Transactions.Sort(new TransactionDateComparer());
 
-			reader.Close();
+				reader.Close();
+			}
 		}
 
 		public void AddTransaction(Transaction trans) {

@@ -99,9 +99,10 @@ namespace AutoBroker
 
 				StockInfo actualStock = MainForm.GetInstance().GetStockInfoForName(actualStockName);
 
-				// A missing stock stops the whole analysis and leaves the writer unclosed.
+				// A missing stock stops the whole analysis.
 				if (actualStock == null)
 				{
+					writer.Close();
 					return;
 				}
 
@@ -165,8 +166,8 @@ namespace AutoBroker
 			StockMultipliers.Sort();
 
 			{
-				// Needs at least one reaction; an empty list throws here.
-				float LastFixing = (float)Math.Round(StockMultipliers[0].FixingToTrend, 2);
+				// With no reaction no group is written.
+				float LastFixing = StockMultipliers.Count > 0 ? (float)Math.Round(StockMultipliers[0].FixingToTrend, 2) : float.NaN;
 				int LastIndex = 0;
 
 				for (int i = 1; i <= StockMultipliers.Count; i++)

@@ -31,6 +31,25 @@ namespace AutoBroker.Tests
 			Assert.Contains(Color.FromArgb(0, 215, 235).ToArgb(), volumes);
 		}
 
+		[Fact]
+		public void ChartsOfFewSessionsDrawNoLineOfOnePoint()
+		{
+			// One session gives the price line a single point, 9 sessions the RSI 9 and 15 the SMA 15.
+			MainForm form = TestData.OpenMainForm(TestData.Closes(1), TestData.Closes(9), TestData.Closes(15));
+			ChartControl chart = TestData.Field<ChartControl>(form, "chartControl");
+			foreach (string name in new[] { "st0 (ST0)", "st1 (ST1)", "st2 (ST2)" })
+			{
+				form.comboStocks.SelectedItem = name;
+				Assert.Contains(Color.DarkGray.ToArgb(), Pixels(TestData.Field<Panel>(chart, "panelMainChart")));
+				Assert.Contains(Color.DarkGray.ToArgb(), Pixels(TestData.Field<Panel>(chart, "panelVolumes")));
+			}
+			using (Bitmap picture = new Bitmap(100, 100))
+			using (Graphics graph = Graphics.FromImage(picture))
+			{
+				new EmaIndicator(3, TestData.Values(1, 2, 3)).Draw(graph, Color.Blue, 3, 0, 0, 100, 100, 0, 5);
+			}
+		}
+
 		private static HashSet<int> Pixels(Panel panel)
 		{
 			HashSet<int> colors = new HashSet<int>();

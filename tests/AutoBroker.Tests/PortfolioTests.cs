@@ -1,6 +1,8 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using AutoBroker;
 using Xunit;
@@ -43,6 +45,18 @@ namespace AutoBroker.Tests
 			cart.History.AddTransaction(FromDialog("11,00", "10", false, "2,00"));
 			cart.History.AddTransaction(FromDialog("13,00", "15", true, ""));
 			TestData.Click(cart, "buttonClose_Click");
+			// Saving again keeps the first file as a backup named with dots, even where dates have slashes.
+			CultureInfo polish = Thread.CurrentThread.CurrentCulture;
+			Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+			try
+			{
+				cart.History.SaveToFile(path);
+			}
+			finally
+			{
+				Thread.CurrentThread.CurrentCulture = polish;
+			}
+			Assert.True(File.Exists(Path.Combine(Environment.CurrentDirectory, "portfel" + DateTime.Now.ToShortDateString() + ".bck")));
 
 			StockCartForm reopened = new StockCartForm();
 			reopened.LoadFromFile(path);

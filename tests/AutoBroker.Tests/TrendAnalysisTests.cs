@@ -49,5 +49,15 @@ namespace AutoBroker.Tests
 
 			Assert.Equal(new[] { new[] { "100%", "1" }, new[] { "110%", "1" } }, rows);
 		}
+
+		[Fact]
+		public void ReportOfStocksTooShortForAnAverageHasNoRows()
+		{
+			MainForm form = TestData.OpenMainForm(TestData.Closes(50));
+
+			string[] report;
+			Assert.Empty(RunAnalysis(form, out report));
+			Assert.Equal(new[] { "Stocks used:", "st0 (ST0)" }, report.Skip(report.Length - 2));
+		}
 	}
 }
