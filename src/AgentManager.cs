@@ -67,10 +67,10 @@ namespace AutoBroker
 					
 					// When agents predicted more rise than happened, sellers are added; one agent
 					// per StepPercent of the gap, so a gap of 7 adds three.
-					int AgentsToCreate = Clamp(PercentOfActiveAgents - ExpectedSum, 0, 100);
-					int SellersToCreate = Clamp(ExpectedSum - PercentOfActiveAgents, 0, 100);
+					int SellersToCreate = Clamp(PercentOfActiveAgents - ExpectedSum, 0, 100);
+					int BuyersToCreate = Clamp(ExpectedSum - PercentOfActiveAgents, 0, 100);
 
-					while (AgentsToCreate > 0)
+					while (SellersToCreate > 0)
 					{
 						SimpleAgent agentToCreate = new SimpleAgent();
 						// Agents learn from the previous index, the last one whose outcome is now
@@ -79,17 +79,17 @@ namespace AutoBroker
 
 						Agents.Add(agentToCreate);
 
-						AgentsToCreate -= StepPercent;
+						SellersToCreate -= StepPercent;
 					}
 
-					while (SellersToCreate > 0)
+					while (BuyersToCreate > 0)
 					{
 						SimpleAgent agentToCreate = new SimpleAgent();
 						agentToCreate.SetAgentData(AgentType.Buyer, i - 1);
 
 						Agents.Add(agentToCreate);
 
-						SellersToCreate -= StepPercent;
+						BuyersToCreate -= StepPercent;
 					}
 				}
 				
@@ -153,27 +153,27 @@ namespace AutoBroker
 				}
 				OverallChecks++;
 
-				int AgentsToCreate = Clamp(PercentOfActiveAgents - ExpectedSum, 0, 100);
-				int SellersToCreate = Clamp(ExpectedSum - PercentOfActiveAgents, 0, 100);
+				int SellersToCreate = Clamp(PercentOfActiveAgents - ExpectedSum, 0, 100);
+				int BuyersToCreate = Clamp(ExpectedSum - PercentOfActiveAgents, 0, 100);
 
-				while (AgentsToCreate > 0)
+				while (SellersToCreate > 0)
 				{
 					SimpleAgent agentToCreate = new SimpleAgent();
 					agentToCreate.SetAgentData(AgentType.Seller, i - 1);
 
 					Agents.Add(agentToCreate);
 
-					AgentsToCreate -= StepPercent;
+					SellersToCreate -= StepPercent;
 				}
 
-				while (SellersToCreate > 0)
+				while (BuyersToCreate > 0)
 				{
 					SimpleAgent agentToCreate = new SimpleAgent();
 					agentToCreate.SetAgentData(AgentType.Buyer, i - 1);
 
 					Agents.Add(agentToCreate);
 
-					SellersToCreate -= StepPercent;
+					BuyersToCreate -= StepPercent;
 				}
 
 				////////////////
@@ -217,7 +217,7 @@ namespace AutoBroker
 
 			// OverallChecks is zero when the learning set covers every value, and the result is
 			// then NaN.
-			float Accuracy = (float)SignsEquals / (float)OverallChecks;
+			float Accuracy = (float)SignsEquals / OverallChecks;
 
 			writer.WriteLine("Accuracy : " + (Accuracy * 100.0f).ToString("F2") + "%");
 		}
