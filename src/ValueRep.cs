@@ -54,7 +54,7 @@ namespace AutoBroker
 		/// </summary>
 		/// <param name="value">String float.</param>
 		/// <returns>Int representation of the value.</returns>
-		private static int FromString(string value) { return (int)(decimal.Parse(value) * new decimal(1000, 0, 0, false, 1)); }
+		private static int FromString(string value) { return (int)(decimal.Parse(value) * 100m); }
 
 		/// <summary>
 		/// Converts into a string representation.
