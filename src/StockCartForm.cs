@@ -112,7 +112,7 @@ namespace AutoBroker
 
                 labelWorth.Text = worth.ToString("F2");
                 {
-                    decimal worthWithProv = (decimal)(worth - (decimal)Transaction.ComputeProvision((float)worth));
+                    decimal worthWithProv = worth - (decimal)Transaction.ComputeProvision((float)worth);
                     // Clamped so that commission on a small or zero worth never shows as negative.
                     if (worthWithProv < 0)
                     {
@@ -126,12 +126,12 @@ namespace AutoBroker
                         // 60.00 = 7.00.
                         decimal worthProfit = worthWithProv + gain;
                         labelWorthProfit.Text = worthProfit.ToString("F2");
-                        labelWorthProfitTaxed.Text = ((decimal)(worthProfit - (decimal)Transaction.ComputeTax((float)worthProfit))).ToString("F2");
+                        labelWorthProfitTaxed.Text = (worthProfit - (decimal)Transaction.ComputeTax((float)worthProfit)).ToString("F2");
 
                         {
                             decimal transProf = (decimal)History.GetTransactionProfit();
                             labelTransProfit.Text = transProf.ToString("F2");
-                            labelTransProfitTaxed.Text = ((decimal)(transProf - (decimal)Transaction.ComputeTax((float)transProf))).ToString("F2");
+                            labelTransProfitTaxed.Text = (transProf - (decimal)Transaction.ComputeTax((float)transProf)).ToString("F2");
                         }
                     }
                 }

@@ -59,20 +59,20 @@ namespace AutoBroker {
 					int quantitiesToSell = -sale.StockQuantityDelta;
 					// Sale proceeds, less the whole sale fee, are booked at once, whether or not
 					// enough buys are found to match them.
-					transactionProfit += (decimal)((float)quantitiesToSell * sale.SingleStockValue.ToFloat() - sale.Provision.ToFloat());
+					transactionProfit += (decimal)(quantitiesToSell * sale.SingleStockValue.ToFloat() - sale.Provision.ToFloat());
 					// match the stock to a buy
 					List<int> buysWithStockName = this.GetBuyIndicesForName(sale.StockName);
 					foreach (int bi in buysWithStockName) {
 						Transaction buy = this.Transactions[bi];
-						int quantitTradeable = quantitiesToSell;
-						if (quantitTradeable > quantitiesForBuys[bi]) { quantitTradeable = quantitiesForBuys[bi]; }
-						if (quantitTradeable == 0) { continue; }
+						int quantityTradeable = quantitiesToSell;
+						if (quantityTradeable > quantitiesForBuys[bi]) { quantityTradeable = quantitiesForBuys[bi]; }
+						if (quantityTradeable == 0) { continue; }
 						// Buy cost is charged pro rata for the matched part, fee included.
 						// Example: 4 of a 10-share buy at 5.00 with a 2.00 fee costs 4*5 + 4/10*2
 						// = 20.80.
-						transactionProfit -= (decimal)((float)quantitTradeable * buy.SingleStockValue.ToFloat() + (float)quantitTradeable / (float)buy.StockQuantityDelta * buy.Provision.ToFloat());
-						quantitiesForBuys[bi] -= quantitTradeable;
-						quantitiesToSell -= quantitTradeable;
+						transactionProfit -= (decimal)(quantityTradeable * buy.SingleStockValue.ToFloat() + (float)quantityTradeable / buy.StockQuantityDelta * buy.Provision.ToFloat());
+						quantitiesForBuys[bi] -= quantityTradeable;
+						quantitiesToSell -= quantityTradeable;
 						if (quantitiesToSell == 0) { break; }
 					}
 				}
