@@ -74,11 +74,11 @@ namespace AutoBroker
 			double AverageDownPercentSum = 0.0f;
 			LongestUpTrend = 0;
 			LongestDownTrend = 0;
-			int TrendLen = 0;
+			int UpTrendLen = 0;
 			int DownTrendLen = 0;
-			int TotalTrendLen = 0;
+			int TotalUpTrendLen = 0;
 			int TotalDownTrendLen = 0;
-			int NumTrends = 0;
+			int NumUpTrends = 0;
 			int NumDownTrends = 0;
 			for (int i = 0; i < AverageDayPercent.Length; i++)
 			{
@@ -90,7 +90,7 @@ namespace AutoBroker
 			{
 				StockValue CurrentStockValue = fixing[i];
 
-				DateTime _CurrentDate = fixing[i].Date;
+				DateTime CurrentDate = fixing[i].Date;
 
 				bool trendEnds = false;
 
@@ -104,8 +104,8 @@ namespace AutoBroker
 				float Incr = CurrentStockValue.CloseValue.ToFloat() / prevVal.CloseValue.ToFloat();
 
 				// Indexed by DayOfWeek, so Sunday is 0.
-				NumEachWeekDay[(int)_CurrentDate.DayOfWeek]++;
-				AverageDayPercent[(int)_CurrentDate.DayOfWeek] += Incr;
+				NumEachWeekDay[(int)CurrentDate.DayOfWeek]++;
+				AverageDayPercent[(int)CurrentDate.DayOfWeek] += Incr;
 
 				if (Incr > MaxStockUpPercent)
 				{
@@ -128,7 +128,7 @@ namespace AutoBroker
 						trendEnds = true;
 					}
 
-					TrendLen++;
+					UpTrendLen++;
 				}
 
 				if (Incr < 1.0f)
@@ -136,7 +136,7 @@ namespace AutoBroker
 					AverageDownPercentSum += Incr;
 					StocksDownCount++;
 
-					if (TrendLen > 0)
+					if (UpTrendLen > 0)
 					{
 						trendEnds = true;
 					}
@@ -149,9 +149,9 @@ namespace AutoBroker
 					LongestDownTrend = DownTrendLen;
 				}
 
-				if (TrendLen > LongestUpTrend)
+				if (UpTrendLen > LongestUpTrend)
 				{
-					LongestUpTrend = TrendLen;
+					LongestUpTrend = UpTrendLen;
 				}
 
 				// A rise closes a down run and a fall an up run; the last session closes every run
@@ -164,11 +164,11 @@ namespace AutoBroker
 						NumDownTrends++;
 						DownTrendLen = 0;
 					}
-					if (TrendLen > 0 && (Incr < 1.0f || i == fixing.Count - 1))
+					if (UpTrendLen > 0 && (Incr < 1.0f || i == fixing.Count - 1))
 					{
-						TotalTrendLen += TrendLen;
-						NumTrends++;
-						TrendLen = 0;
+						TotalUpTrendLen += UpTrendLen;
+						NumUpTrends++;
+						UpTrendLen = 0;
 					}
 				}
 
@@ -184,9 +184,9 @@ namespace AutoBroker
 			AverageUpPercent = (float)(AverageUpPercentSum / StocksUpCount) - 1.0f;
 			AverageDownPercent = Math.Abs((float)(AverageDownPercentSum / StocksDownCount) - 1.0f);
 
-			if (NumTrends > 0)
+			if (NumUpTrends > 0)
 			{
-				AverageUpTrendLen = (float)TotalTrendLen / NumTrends;
+				AverageUpTrendLen = (float)TotalUpTrendLen / NumUpTrends;
 			}
 			else
 			{
