@@ -402,7 +402,7 @@ namespace AutoBroker
             IndicatorRSIonEMA14 = new RsiIndicator<EmaIndicator>(14, MainChartValues);
         }
 
-        #endregion // Data source-related loginc
+        #endregion // Data source-related logic
 
         public ChartControl()
         {
@@ -718,19 +718,19 @@ namespace AutoBroker
             // 70
             int HorLine = (int) ((jPixelMax - jPixelMin) * 0.3f + jPixelMin);
             Font RSIFont = new Font("Arial", 7);
-            SolidBrush BrownBrush = new SolidBrush(Color.DarkGray);
+            SolidBrush GrayBrush = new SolidBrush(Color.DarkGray);
             SolidBrush BlackBrush = new SolidBrush(Color.Black);
             // 70-30
-            Graph.DrawString("0", RSIFont, BrownBrush, iPixelMax + 2, (int)jPixelMax - (RSIFont.Height / 2));
-            Graph.DrawString("100", RSIFont, BrownBrush, iPixelMax + 2, (int)jPixelMin - (RSIFont.Height / 2));
-            Graph.DrawString("RSI", RSIFont, BrownBrush, iPixelMax + 2, ((int)jPixelMin + (int)jPixelMax) / 2 - (RSIFont.Height / 2));
+            Graph.DrawString("0", RSIFont, GrayBrush, iPixelMax + 2, (int)jPixelMax - (RSIFont.Height / 2));
+            Graph.DrawString("100", RSIFont, GrayBrush, iPixelMax + 2, (int)jPixelMin - (RSIFont.Height / 2));
+            Graph.DrawString("RSI", RSIFont, GrayBrush, iPixelMax + 2, ((int)jPixelMin + (int)jPixelMax) / 2 - (RSIFont.Height / 2));
             // 70
             Graph.DrawLine(GridLinePen, (int)(iPixelMin), HorLine, (int)iPixelMax, HorLine);
-            Graph.DrawString("70", RSIFont, BrownBrush, iPixelMax + 2, HorLine - (RSIFont.Height / 2));
+            Graph.DrawString("70", RSIFont, GrayBrush, iPixelMax + 2, HorLine - (RSIFont.Height / 2));
             // 30
             HorLine = (int)((jPixelMax - jPixelMin) * 0.7f + jPixelMin);
             Graph.DrawLine(GridLinePen, (int)(iPixelMin), HorLine, (int)iPixelMax, HorLine);
-            Graph.DrawString("30", RSIFont, BrownBrush, iPixelMax + 2, HorLine - (RSIFont.Height / 2));
+            Graph.DrawString("30", RSIFont, GrayBrush, iPixelMax + 2, HorLine - (RSIFont.Height / 2));
             // Ramka
             Graph.DrawLine(BorderPen, (int) iPixelMin,  (int) jPixelMin, (int) iPixelMax,  (int) jPixelMin);   // gora
             Graph.DrawLine(BorderPen, (int) iPixelMin,  (int) jPixelMin,  (int) iPixelMin,  (int) jPixelMax); // lewo
@@ -773,7 +773,7 @@ namespace AutoBroker
 
             // Zwalnianie zasobów
             BlackBrush.Dispose();
-            BrownBrush.Dispose();
+            GrayBrush.Dispose();
             BorderPen.Dispose();
             GridLinePen.Dispose();
             FillingBrush.Dispose();

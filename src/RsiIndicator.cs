@@ -128,7 +128,7 @@ namespace AutoBroker
 
 			List<Point> DrawPoints = new List<Point>();
 
-			Point FirstPoint = new Point();
+			Point CurrentPoint = new Point();
 
 			// Walks from the newest value backwards; skipped NaN values still use up one slot, so
 			// gaps shorten the line.
@@ -140,16 +140,16 @@ namespace AutoBroker
 					continue;
 				}
 
-				FirstPoint.X = (int)((float)i / valuesNum * (endX - startX) + startX);
+				CurrentPoint.X = (int)((float)i / valuesNum * (endX - startX) + startX);
 				// Maps minVal to endY and maxVal to startY; maxVal equal to minVal divides by
 				// zero.
-				FirstPoint.Y = (int)(endY - (GetValue(currValueIndex) - minVal) / (maxVal - minVal) * (endY - startY));
+				CurrentPoint.Y = (int)(endY - (GetValue(currValueIndex) - minVal) / (maxVal - minVal) * (endY - startY));
 
 				// Values outside the min–max range are clipped to the chart edges.
-				if (FirstPoint.Y < startY) FirstPoint.Y = (int)startY;
-				if (FirstPoint.Y > endY) FirstPoint.Y = (int)endY;
+				if (CurrentPoint.Y < startY) CurrentPoint.Y = (int)startY;
+				if (CurrentPoint.Y > endY) CurrentPoint.Y = (int)endY;
 
-				DrawPoints.Add(FirstPoint);
+				DrawPoints.Add(CurrentPoint);
 
 				currValueIndex--;
 			}
@@ -163,9 +163,9 @@ namespace AutoBroker
 			Point[] DrawPointsArray = new Point[DrawPoints.Count];
 			DrawPoints.CopyTo(DrawPointsArray);
 
-			Pen SMAPen = new Pen(color);
-			graph.DrawLines(SMAPen, DrawPointsArray);
-			SMAPen.Dispose();
+			Pen RSIPen = new Pen(color);
+			graph.DrawLines(RSIPen, DrawPointsArray);
+			RSIPen.Dispose();
 		}
 
 		#endregion
