@@ -64,9 +64,7 @@ namespace AutoBroker
 				secondValue = 0.0001f;
 			}
 
-			bool toReturn = Math.Abs(baseValue / secondValue - 1.0f) < ToleranceTrigger;
-
-			return toReturn;
+			return Math.Abs(baseValue / secondValue - 1.0f) < ToleranceTrigger;
 		}
 
 		#region IAgent Members

@@ -36,13 +36,13 @@ namespace AutoBroker
 
 		public int CompareTo(object obj)
 		{
-			TrendRatioTypicalReaction items1 = (TrendRatioTypicalReaction)obj;
+			TrendRatioTypicalReaction other = (TrendRatioTypicalReaction)obj;
 
-			if (this.FixingToTrend < items1.FixingToTrend)
+			if (this.FixingToTrend < other.FixingToTrend)
 			{
 				return -1;
 			}
-			else if (this.FixingToTrend > items1.FixingToTrend)
+			else if (this.FixingToTrend > other.FixingToTrend)
 			{
 				return 1;
 			}
